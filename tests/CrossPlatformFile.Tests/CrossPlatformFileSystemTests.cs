@@ -1,0 +1,17 @@
+using System;
+using EvdaRo.SharpPlus.FileSystem;
+using Xunit;
+
+namespace EvdaRo.SharpPlus.FileSystem.Tests
+{
+    public class CrossPlatformFileSystemTests
+    {
+        [Fact]
+        public void GetPathJoinsLinuxFolderWithAppendPath()
+        {
+            Assert.Equal("/home/" + Environment.UserName + "/Documents/notes/a.txt",
+                CrossPlatformFileSystem.GetPath(FolderName.Documents, "notes/a.txt"));
+            Assert.Equal("/bin/ls", CrossPlatformFileSystem.GetPath(FolderName.ProgramFiles, "ls"));
+        }
+    }
+}
