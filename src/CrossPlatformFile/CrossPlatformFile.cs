@@ -12,14 +12,15 @@ namespace EvdaRo.SharpPlus.FileSystem
 
         static CrossPlatformFileSystem()
         {
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
             Folders = new Dictionary<FolderName, CrossPlatformFolder>
             {
                 {
                     FolderName.Desktop, new CrossPlatformFolder
                     {
-                        Windows = "C:\\Users\\" + Environment.UserName + "\\Desktop",
-                        MacOS = "/Users/" + Environment.UserName + "/Desktop",
-                        Linux = "/home/" + Environment.UserName + "/Desktop"
+                        Windows = home + "\\Desktop",
+                        MacOS = home + "/Desktop",
+                        Linux = home + "/Desktop"
                     }
                 },
                 {
@@ -33,17 +34,17 @@ namespace EvdaRo.SharpPlus.FileSystem
                 {
                     FolderName.Documents, new CrossPlatformFolder
                     {
-                        Windows = "C:\\Users\\" + Environment.UserName + "\\Documents",
-                        MacOS = "/Users/" + Environment.UserName + "/Documents",
-                        Linux = "/home/" + Environment.UserName + "/Documents"
+                        Windows = home + "\\Documents",
+                        MacOS = home + "/Documents",
+                        Linux = home + "/Documents"
                     }
                 },
                 {
                     FolderName.Home, new CrossPlatformFolder
                     {
-                        Windows = "C:\\Users\\" + Environment.UserName,
-                        MacOS = "/Users/" + Environment.UserName,
-                        Linux = "/home/" + Environment.UserName
+                        Windows = home,
+                        MacOS = home,
+                        Linux = home
                     }
                 }
             };

@@ -9,7 +9,7 @@ namespace EvdaRo.SharpPlus.FileSystem.Tests
         [Fact]
         public void GetPathJoinsLinuxFolderWithAppendPath()
         {
-            Assert.Equal("/home/" + Environment.UserName + "/Documents/notes/a.txt",
+            Assert.Equal(Environment.GetEnvironmentVariable("HOME") + "/Documents/notes/a.txt",
                 CrossPlatformFileSystem.GetPath(FolderName.Documents, "notes/a.txt"));
             Assert.Equal("/bin/ls", CrossPlatformFileSystem.GetPath(FolderName.ProgramFiles, "ls"));
         }
