@@ -1,5 +1,4 @@
 using System;
-using EvdaRo.SharpPlus.FileSystem;
 using Xunit;
 
 namespace EvdaRo.SharpPlus.FileSystem.Tests
